@@ -18,6 +18,8 @@ namespace gui.Tests
             SizeTextItem item = new SizeTextItem(200, font);
             item.Text = "34435425";
             Assert.Equal(32.84.ToString(), item.Text);
+            item.Text = "3000000000";
+            Assert.Equal(2861.02.ToString(), item.Text);
 
             item = new SizeTextItem(25, font);
             item.Text = "2000000000";
@@ -33,7 +35,7 @@ namespace gui.Tests
         {
             Assert.Equal("00:02:03", Converter.convertDuration("123"));
             Assert.Equal("00:02:03", Converter.convertDuration(123));
-            Assert.Equal("01:01:01", Converter.convertDuration(90061));
+            Assert.Equal("25:01:01", Converter.convertDuration(90061));
             Assert.Equal("not def", Converter.convertDuration(0));
             Assert.Null(Converter.convertDuration("x"));
         }

@@ -35,12 +35,11 @@ namespace gui.Util
                 return "not def";
             }
                 string durationS;
-                // Only Hours, Minutes and Seconds are printed, so whole days drop out: 90061
-                // seconds (1 day 1:01:01) shows as 01:01:01.
+                // Whole days are counted into the hours: 90061 seconds (1 day 1:01:01) shows as 25:01:01.
                 TimeSpan interval = TimeSpan.FromSeconds(duration);
                 // Each part is zero padded to two digits, so 123 becomes 00:02:03.
                 durationS = String.Format("{0}:{1}:{2}",
-                    interval.Hours.ToString().Length == 1 ? "0" + interval.Hours.ToString() : interval.Hours.ToString(),
+                    ((int)interval.TotalHours).ToString().Length == 1 ? "0" + ((int)interval.TotalHours).ToString() : ((int)interval.TotalHours).ToString(),
                     interval.Minutes.ToString().Length == 1 ? "0" + interval.Minutes.ToString() : interval.Minutes.ToString(),
                     interval.Seconds.ToString().Length == 1 ? "0" + interval.Seconds.ToString() : interval.Seconds.ToString());
                 return durationS;
@@ -53,9 +52,9 @@ namespace gui.Util
         /// <returns>string, "34435425" =>  32,84 </returns>
         public static string convertToMBytes(string sizeInBytes)
         {
-            // Values above Int32.MaxValue (about 2 GB) fail to parse and return null.
-            int size = 0;
-            if (Int32.TryParse(sizeInBytes, out size))
+            // Sizes are read as 64-bit values, so files above 2 GB parse too; non-numeric input returns null.
+            long size = 0;
+            if (Int64.TryParse(sizeInBytes, out size))
             {
                 return convertToMBytes(size);
             }
@@ -66,7 +65,7 @@ namespace gui.Util
         /// </summary>
         /// <param name="sizeInBytes">size of file in bytes, 34435425 </param>
         /// <returns>string, 34435425 =>  32,84 </returns>
-        public static string convertToMBytes(int sizeInBytes)
+        public static string convertToMBytes(long sizeInBytes)
         {
              // Divides by 1048576 (1024 * 1024) and rounds to two places; the decimal separator
              // follows the current culture, so 34435425 shows as 32,84 or 32.84.
