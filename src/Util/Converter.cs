@@ -69,7 +69,7 @@ namespace gui.Util
         {
              // Divides by 1048576 (1024 * 1024) and rounds to two places; the decimal separator
              // follows the current culture, so 34435425 shows as 32,84 or 32.84.
-             return String.Format("{0}", Math.Round((double)((double)sizeInBytes / (double)1048576), 2));
+             return String.Format("{0}", Math.Round((double)sizeInBytes / 1048576, 2));
         }
 
         public static int getStringLength(string str, Font font)
