@@ -34,15 +34,13 @@ namespace gui.Util
             {
                 return "not def";
             }
-                string durationS;
                 // Whole days are counted into the hours: 90061 seconds (1 day 1:01:01) shows as 25:01:01.
                 TimeSpan interval = TimeSpan.FromSeconds(duration);
                 // Each part is zero padded to two digits, so 123 becomes 00:02:03.
-                durationS = String.Format("{0}:{1}:{2}",
+                return String.Format("{0}:{1}:{2}",
                     ((int)interval.TotalHours).ToString().Length == 1 ? "0" + ((int)interval.TotalHours).ToString() : ((int)interval.TotalHours).ToString(),
                     interval.Minutes.ToString().Length == 1 ? "0" + interval.Minutes.ToString() : interval.Minutes.ToString(),
                     interval.Seconds.ToString().Length == 1 ? "0" + interval.Seconds.ToString() : interval.Seconds.ToString());
-                return durationS;
         }
 
         /// <summary>
